@@ -1,6 +1,7 @@
 using System;
 using MVC_Labirynt.Widok;
 using MVC_Labirynt.Model;
+using MVC_Labirynt.Model.WzorceKonstrukcyjne.FabrykaAbstrakcyjna;
 
 namespace MVC_Labirynt.Kontroler {
     public class Kontroler {
@@ -29,7 +30,7 @@ namespace MVC_Labirynt.Kontroler {
         /// copying.
         /// </summary>
         public Kontroler () {
-            model = PomocnikGry.TwórzLabirynt();
+            model = StandardowaFabrykaLabiryntu.Instancja.TwórzLabirynt();
             widok = new WidokLabiryntu(model);
         }
         //--------------------------------------------
