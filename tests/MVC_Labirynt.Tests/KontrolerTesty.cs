@@ -18,7 +18,7 @@ namespace MVC_Labirynt.Tests {
             });
             public string Otwórz() => Wypisz(SpróbujOtworzyćDrzwi);
             public string Zakończ() => Wypisz(model.Zakończ);
-            public string StanGry() => Wypisz(widok.WyświetlInformacjęOStanieGry);
+            public string WyświetlStanGry() => Wypisz(widok.WyświetlInformacjęOStanieGry);
 
             static string Wypisz(Action krok) {
                 TextWriter poprzedni = Console.Out;
@@ -67,11 +67,11 @@ namespace MVC_Labirynt.Tests {
             kontroler.Idź(Kierunek.Południe, Kierunek.Zachód, Kierunek.Południe,
                 Kierunek.Wschód, Kierunek.Wschód);
             Assert.Equal(StanGry.Niezakończona, kontroler.Stan);
-            Assert.Equal("", kontroler.StanGry());
+            Assert.Equal("", kontroler.WyświetlStanGry());
             kontroler.Idź(Kierunek.Wschód);
             Assert.Equal(14, kontroler.Bieżąca);
             Assert.Equal(StanGry.Wygrana, kontroler.Stan);
-            Assert.Contains("Dotarles do celu!", kontroler.StanGry());
+            Assert.Contains("Dotarles do celu!", kontroler.WyświetlStanGry());
         }
 
         [Fact]
@@ -79,7 +79,7 @@ namespace MVC_Labirynt.Tests {
             TestowyKontroler kontroler = new TestowyKontroler();
             kontroler.Zakończ();
             Assert.Equal(StanGry.Śmierć, kontroler.Stan);
-            Assert.Contains("Zabiles sie z rozpaczy!", kontroler.StanGry());
+            Assert.Contains("Zabiles sie z rozpaczy!", kontroler.WyświetlStanGry());
         }
     }
 }
