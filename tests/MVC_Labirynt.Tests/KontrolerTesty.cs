@@ -17,7 +17,7 @@ namespace MVC_Labirynt.Tests {
                     SpróbujPrzejść(kierunek);
             });
             public string Otwórz() => Wypisz(SpróbujOtworzyćDrzwi);
-            public string Zakończ() => Wypisz(model.Zakończ);
+            public void Zakończ() => model.Zakończ();
             public string WyświetlStanGry() => Wypisz(widok.WyświetlInformacjęOStanieGry);
 
             static string Wypisz(Action krok) {
